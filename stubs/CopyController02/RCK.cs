@@ -52,7 +52,7 @@ namespace CopyController02
         /// </summary>
         public string M_GetHDDDSerialNoForSpecificDrive(IDE_DRIVE_NUMBER ret_IDE_DRIVE_NUMBER, ref string ret_HDDModuleNo)
         {
-            var disks = Directory.Exists("/sys/block") ? Directory.GetDirectories("/sys/block").OrderBy(d => d, StringComparer.Ordinal).Where(d => DiskSerial(d) != "").ToList() : new System.Collections.Generic.List<string>();
+            var disks = Directory.GetDirectories("/sys/block").OrderBy(d => d, StringComparer.Ordinal).Where(d => DiskSerial(d) != "").ToList();
             if ((int)ret_IDE_DRIVE_NUMBER >= disks.Count) { return ""; }
             string disk = disks[(int)ret_IDE_DRIVE_NUMBER];
             ret_HDDModuleNo = ReadText(Path.Combine(disk, "device/model"));
