@@ -23,7 +23,7 @@ namespace AxCopyController02
         /// <summary>
         /// Backing delegate for GetExePath. It is only read by RaiseOnGetExePath.
         /// </summary>
-        private __RCK_GetExePathEventHandler __RCK_GetExePathEvent;
+        private __RCK_GetExePathEventHandler getExePathHandlers;
 
         public AxRCK() : base("282dddc5-bb60-4a05-ac35-9774a6de8662")
         {
@@ -87,9 +87,9 @@ namespace AxCopyController02
         /// </summary>
         public event __RCK_GetExePathEventHandler GetExePath {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { this.__RCK_GetExePathEvent = (__RCK_GetExePathEventHandler) Delegate.Combine(this.__RCK_GetExePathEvent, value);}
+            add { this.getExePathHandlers = (__RCK_GetExePathEventHandler) Delegate.Combine(this.getExePathHandlers, value);}
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove {this.__RCK_GetExePathEvent = (__RCK_GetExePathEventHandler) Delegate.Remove(this.__RCK_GetExePathEvent, value);}
+            remove {this.getExePathHandlers = (__RCK_GetExePathEventHandler) Delegate.Remove(this.getExePathHandlers, value);}
         }
 
         public virtual string M_GetMotherBoardSerialNo()
@@ -378,9 +378,9 @@ namespace AxCopyController02
         /// </summary>
         internal void RaiseOnGetExePath(object sender, __RCK_GetExePathEvent e)
         {
-            if (this.__RCK_GetExePathEvent != null)
+            if (this.getExePathHandlers != null)
             {
-                this.__RCK_GetExePathEvent(sender, e);
+                this.getExePathHandlers(sender, e);
             }
         }
     }
