@@ -161,8 +161,7 @@ namespace AxCopyController02
             // Ref parameters go in as boxed values. The array must keep the control method's
             // parameter order, because results are read back by index.
             object[] args = new object[] { pActivationCode1, pUniqueID, pSoftwareID, pActivationCodeFilePath, true };
-            Type type = typeof(CopyController02._RCK);
-            var method = type.GetMethod("M_UnprotectAct1");
+            var method = typeof(CopyController02._RCK).GetMethod("M_UnprotectAct1");
             // MethodInfo.Invoke writes by-ref results back into args. Without the copies below,
             // the caller's ref arguments would keep their input values.
             var result = (short)method.Invoke(ocx, args);
@@ -197,8 +196,7 @@ namespace AxCopyController02
             // "AAA" is the extra-character value used when the caller gives none. args[0] is by
             // ref, so the machine code comes back through it.
             object[] args = new object[] { pMIDCode, "AAA" };
-            Type type = typeof(CopyController02._RCK);
-            var method = type.GetMethod("P_GetMID2");
+            var method = typeof(CopyController02._RCK).GetMethod("P_GetMID2");
             var result = (short)method.Invoke(ocx, args);
             // Copies the by-ref result out of the reflection args into the caller's variable.
             pMIDCode = (string)args[0];
@@ -225,8 +223,7 @@ namespace AxCopyController02
             // Uses the same "AAA" default as P_GetMID2. Because both parameters are by value here,
             // nothing is copied back.
             object[] args = new object[] { pMIDCode2, "AAA" };
-            Type type = typeof(CopyController02._RCK);
-            var method = type.GetMethod("M_GetAct2");
+            var method = typeof(CopyController02._RCK).GetMethod("M_GetAct2");
             string result = (string)method.Invoke(ocx, args);
             return result;
         }
@@ -244,8 +241,7 @@ namespace AxCopyController02
             // pExtraCharacter sits at index 3 and the create-file flag, always true, at index 5.
             // The copies below depend on these positions.
             object[] args = new object[] { pActivationCode2, pUniqueID, pSoftwareID, pExtraCharacter, pActivationCodeFilePath, true };
-            Type type = typeof(CopyController02._RCK);
-            var method = type.GetMethod("M_UnprotectAct2");
+            var method = typeof(CopyController02._RCK).GetMethod("M_UnprotectAct2");
             var result = (short)method.Invoke(ocx, args);
             pUniqueID = (string)args[1];
             pSoftwareID = (short)args[2];
@@ -295,8 +291,7 @@ namespace AxCopyController02
             // Mode 3 takes no unique ID, so the indexes shift: pSoftwareID is 1, pExtraCharacter
             // is 2, and the create-file flag, always true, is 4.
             object[] args = new object[] { pActivationCode, pSoftwareID, pExtraCharacter, pActivationCodeFilePath, true };
-            Type type = typeof(CopyController02._RCK);
-            var method = type.GetMethod("M_UnprotectAct3");
+            var method = typeof(CopyController02._RCK).GetMethod("M_UnprotectAct3");
             var result = (short)method.Invoke(ocx, args);
             pSoftwareID = (short)args[1];
             pExtraCharacter = (string)args[2];
